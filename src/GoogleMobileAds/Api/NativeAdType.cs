@@ -1,0 +1,9 @@
+using GoogleMobileAds.Common;
+
+namespace GoogleMobileAds.Api
+{
+	public enum NativeAdType
+	{
+		CustomTemplate
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class errorText : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}
