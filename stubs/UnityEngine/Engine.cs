@@ -57,6 +57,7 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
+        public bool playOnAwake;
         public void Play() => Host.Print("sound " + name);
     }
 

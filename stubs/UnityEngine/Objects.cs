@@ -69,15 +69,11 @@ namespace UnityEngine
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
-        /// <summary>For the host: a Transform added here (a RectTransform) replaces the plain one.</summary>
+        /// <summary>For the host: a Transform added here (a RectTransform) replaces the plain one, before parenting.</summary>
         public T AddComponent<T>() where T : Component, new()
         {
             var component = new T();
-            if (component is Transform t)
-            {
-                components.Remove(transform);
-                t.parent = transform.parent;
-            }
+            if (component is Transform) components.Remove(transform);
             Attach(component);
             return component;
         }
