@@ -35,7 +35,7 @@ public class red_green_blue_switchButton : MonoBehaviour {
 					Global.red_green_blue_switchButton [Global.red_green_blue_switchButton_count - 1] = 3;
 				}
 				int pointCount=Global.red_green_blue_switchButton_count;
-				for (int i = 0; i < Global.red_green_blue_switchButton_count;i++) {
+				for (int i = 0; i < pointCount;i++) {
 					Debug.Log (Global.red_green_blue_switchButton [i]+" " +Global.red_green_blue_switchButton_atariValue [i]);
 					if (Global.red_green_blue_switchButton [i] != Global.red_green_blue_switchButton_atariValue [i]) {
 						Global.red_green_blue_switchButton_count = 1;
