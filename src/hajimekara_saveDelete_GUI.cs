@@ -267,6 +267,10 @@ public class hajimekara_saveDelete_GUI : MonoBehaviour {
             {
                 ES2.Delete("Global.monster_Trigger[5]");
             }
+            if (ES2.Exists("Global.monster_Trigger[6]"))
+            {
+                ES2.Delete("Global.monster_Trigger[6]");
+            }
 
             //房間の蝋燭
             if (ES2.Exists("Global.room2_rousokuTrue"))

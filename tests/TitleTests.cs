@@ -51,7 +51,7 @@ public class TitleTests : Play
 
     static readonly string[] named = Keys("itemGetNum", 1, 15).Concat(Keys("globalButtonItemNum", 1, 7))
         .Concat(Keys("hintTrue", 0, 13)).Concat(Keys("makura_room", 1, 4)).Concat(Keys("mark_NowNum", 0, 3))
-        .Concat(Keys("monster_Trigger", 0, 5)).Concat(new[] { "hintNum", "nowPositonNum", "beforePositionNum",
+        .Concat(Keys("monster_Trigger", 0, 6)).Concat(new[] { "hintNum", "nowPositonNum", "beforePositionNum",
         "rotateNum", "top_switch", "bottom_switch", "room1_opendoorTrue", "room4_opendoorTrue", "hasigo_number",
         "number54True", "dengenHako_switch_atari", "red_green_blue_switchButton_atari", "red_green_blue_Button_ItemGet",
         "nankinjyou_hako_openTrue", "mark_atari", "nankinjyou_key_get", "hose_dialKeyTrue", "hose_dialBox_atari",
