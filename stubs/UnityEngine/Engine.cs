@@ -11,7 +11,7 @@ namespace UnityEngine
         public static float time => Host.frame / 60f;
     }
 
-    public enum KeyCode { D = 100, S = 115 }
+    public enum KeyCode { D, S }
 
     public static class Input
     {
