@@ -28,7 +28,8 @@ public static class Game
                 Host.Tap(arg);
                 break;
             case "key":
-                Host.Key(Enum.Parse<KeyCode>(arg, true));
+                if (Enum.TryParse(arg, true, out KeyCode key) && Enum.IsDefined(key)) Host.Key(key);
+                else { Host.Print("no key " + arg); Host.Frame(); }
                 break;
             case "wait":
                 Host.Wait(float.Parse(arg, CultureInfo.InvariantCulture));

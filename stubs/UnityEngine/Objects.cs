@@ -26,6 +26,7 @@ namespace UnityEngine
             clone.name = prefab.name + "(Clone)";
             clone.transform.position = position;
             clone.transform.rotation = rotation;
+            Host.Print("object " + clone.name);
             Host.Awaken(clone);
             return clone;
         }
