@@ -24,8 +24,7 @@ public static class Game
                 if (!Host.Click(arg)) Host.Print("no button " + arg);
                 break;
             case "tap":
-                if (!GameObject.Find(arg)) Host.Print("nothing named " + arg);
-                Host.Tap(arg);
+                if (!Host.Tap(arg)) Host.Print("nothing named " + arg);
                 break;
             case "key":
                 if (Enum.TryParse(arg, true, out KeyCode key) && Enum.IsDefined(key)) Host.Key(key);

@@ -57,7 +57,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public int buildIndex;
-        public string name;
     }
 
     /// <summary>Switches at the end of the frame to a scene the host registered.</summary>
@@ -65,7 +64,7 @@ namespace UnityEngine.SceneManagement
     {
         public static void LoadScene(int sceneBuildIndex) => Host.nextScene = sceneBuildIndex;
         public static void LoadScene(string sceneName) => Host.nextScene = Host.scenes.FindIndex(s => s.name == sceneName);
-        public static Scene GetActiveScene() => new Scene { buildIndex = Host.scene, name = Host.scenes[Host.scene].name };
+        public static Scene GetActiveScene() => new Scene { buildIndex = Host.scene };
     }
 }
 
