@@ -1448,7 +1448,7 @@ public class camera_kanri : MonoBehaviour {
 								//Hintの表示条件
 								Global.hintTrue [3] = true;
 								ES2.Save (Global.hintTrue [3], "Global.hintTrue[3]");
-								for (int i = 1; i < Global.hintTrue.Length - 1; i++) {
+								for (int i = 1; i < Global.hintTrue.Length; i++) {
 									if(Global.hintTrue[i] == false){
 										Global.hintNum = i;
 										ES2.Save (Global.hintNum, "Global.hintNum");
@@ -1501,11 +1501,14 @@ public class camera_kanri : MonoBehaviour {
 
 										mark_dodaiNum mark_dodaiNum_9 = targetObj.GetComponent<mark_dodaiNum> ();
 
-										Global.mark_NowNum [mark_dodaiNum_9.markhaichiNum] = 0;
-										Global.mark_SeikaiSwitch [mark_dodaiNum_9.markhaichiNum] = false;
+										// Only a stone taken from the pedestal (spot 3) frees a slot; the wall's stone (spot 5) sat in none.
+										if (Global.nowPositonNum == 3) {
+											Global.mark_NowNum [mark_dodaiNum_9.markhaichiNum] = 0;
+											Global.mark_SeikaiSwitch [mark_dodaiNum_9.markhaichiNum] = false;
 
-										ES2.Save (Global.mark_NowNum [mark_dodaiNum_9.markhaichiNum], "Global.mark_NowNum[" + mark_dodaiNum_9.markhaichiNum + "]");
-										ES2.Save (Global.mark_SeikaiSwitch [mark_dodaiNum_9.markhaichiNum], "Global.mark_SeikaiSwitch[" + mark_dodaiNum_9.markhaichiNum + "]");
+											ES2.Save (Global.mark_NowNum [mark_dodaiNum_9.markhaichiNum], "Global.mark_NowNum[" + mark_dodaiNum_9.markhaichiNum + "]");
+											ES2.Save (Global.mark_SeikaiSwitch [mark_dodaiNum_9.markhaichiNum], "Global.mark_SeikaiSwitch[" + mark_dodaiNum_9.markhaichiNum + "]");
+										}
 
 
 										//破壊
@@ -2523,6 +2526,7 @@ public class camera_kanri : MonoBehaviour {
 											}
 										
 										}
+										Global.nowitemNum = 0;
 									
 										//使用済み
 										Global.hasigo_floor2_hose_UseTrue = true;

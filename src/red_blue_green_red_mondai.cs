@@ -8,6 +8,7 @@ public class red_blue_green_red_mondai : MonoBehaviour {
 		rend = gameObject.GetComponent<Renderer> ();
 		if (Global.room2_machiTrue) {
 			rend.material.color = new Color (1f,1f,1f,1f);
+			time = fadetime;
 		} else {
 			rend.material.color = new Color (1f,1f,1f,0f);
 		}

@@ -7,7 +7,7 @@ public class red_green_blue_switchButton : MonoBehaviour {
 	void Start () {
 		switchSE = GameObject.Find ("red_green_blue_SE").GetComponent<AudioSource> ();
 		red_green_blue_switch_hako= GameObject.Find ("red_green_blue_hako").gameObject;
-		if (Global.red_green_blue_switchButton_atari == true&&Global.red_green_blue_Button_ItemGet == false) {
+		if (Global.red_green_blue_switchButton_atari == true&&Global.red_green_blue_Button_ItemGet == false&&gameObject.name == "circle_button_red") {
 			GameObject getObject = (GameObject)Instantiate (Resources.Load ("prefab/sun_mark"), transform.position, Quaternion.identity);
 			getObject.transform.localPosition = new Vector3 (4.48f, -1.11f, -0.715f);
 			getObject.transform.rotation = Quaternion.Euler (0, 90, 0);

@@ -87,6 +87,7 @@ public class tweetScene : MonoBehaviour {
 		// 共有用の画像をアプリ内キャッシュに保存
 		string imagePath = Application.temporaryCachePath + "/shareimage.png";
 		System.IO.File.WriteAllBytes(imagePath, www.bytes);
+		www.Dispose ();
 		
 		// 共有するテキストとアプリ内キャッシュの画像のパスを渡して呼び出し
 		SocialConnector.SocialConnector.Share(text, url, imagePath);

@@ -53,6 +53,16 @@ public class PuzzleTests : Play
     }
 
     [Fact]
+    public void ASunStoneLeftOnTheWallIsThereOnceAfterALoadAndTakingItKeepsThePedestalsStones()
+    {
+        Resume(Position(5), Facing(3), ("red_green_blue_switchButton_atari", true), ("mark_NowNum[0]", 2));
+        Do("tap wall_switch_trigger", "tap sun_mark(Clone)", "wait 0.1");
+        Assert.Equal("sunMark", Icon(1));
+        Assert.Null(Find("sun_mark(Clone)"));
+        Assert.Equal("2", Load("mark_NowNum[0]"));
+    }
+
+    [Fact]
     public void AWrongPressInTheMiddleStartsOver()
     {
         Resume(Position(5), Facing(3));

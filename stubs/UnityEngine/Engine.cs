@@ -98,11 +98,13 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    /// <summary>Reads the file at its path; a coroutine that yields it goes on next frame.</summary>
-    public class WWW
+    /// <summary>Reads the file at its path; a coroutine that yields it goes on next frame. It holds
+    /// no native resource here, so Dispose has nothing to free.</summary>
+    public class WWW : System.IDisposable
     {
         public readonly byte[] bytes;
         public WWW(string url) { bytes = File.Exists(url) ? File.ReadAllBytes(url) : new byte[0]; }
+        public void Dispose() { }
     }
 
     public static class Debug
