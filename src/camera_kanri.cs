@@ -242,7 +242,7 @@ public class camera_kanri : MonoBehaviour {
 
 				case 1: // sankaku_mark
 
-					GameObject mark_1 = (GameObject) (GameObject)Instantiate(Resources.Load("prefab/sankaku_mark"),transform.localPosition,Quaternion.identity);
+					GameObject mark_1 = (GameObject)Instantiate(Resources.Load("prefab/sankaku_mark"),transform.localPosition,Quaternion.identity);
 					mark_dodaiNum mark_dodaiNum_1 = mark_1.GetComponent<mark_dodaiNum> ();
 					mark_dodaiNum_1.markhaichiNum = mark_Count;
 
@@ -272,7 +272,7 @@ public class camera_kanri : MonoBehaviour {
 
 				case 2: // maru_mark
 
-					GameObject mark_2 = (GameObject) (GameObject)Instantiate(Resources.Load("prefab/maru_mark"),transform.localPosition,Quaternion.identity);
+					GameObject mark_2 = (GameObject)Instantiate(Resources.Load("prefab/maru_mark"),transform.localPosition,Quaternion.identity);
 					mark_dodaiNum mark_dodaiNum_2 = mark_2.GetComponent<mark_dodaiNum> ();
 					mark_dodaiNum_2.markhaichiNum = mark_Count;
 
@@ -297,7 +297,7 @@ public class camera_kanri : MonoBehaviour {
 
 				case 3: // sun_mark
 
-					GameObject mark_3 = (GameObject) (GameObject)Instantiate(Resources.Load("prefab/sun_mark"),transform.localPosition,Quaternion.identity);
+					GameObject mark_3 = (GameObject)Instantiate(Resources.Load("prefab/sun_mark"),transform.localPosition,Quaternion.identity);
 					mark_dodaiNum mark_dodaiNum_3 = mark_3.GetComponent<mark_dodaiNum> ();
 					mark_dodaiNum_3.markhaichiNum = mark_Count;
 
@@ -326,7 +326,7 @@ public class camera_kanri : MonoBehaviour {
 
 				case 4: // sikaku_mark
 
-					GameObject mark_4 = (GameObject) (GameObject)Instantiate(Resources.Load("prefab/sikaku_mark"),transform.localPosition,Quaternion.identity);
+					GameObject mark_4 = (GameObject)Instantiate(Resources.Load("prefab/sikaku_mark"),transform.localPosition,Quaternion.identity);
 					mark_dodaiNum mark_dodaiNum_4 = mark_4.GetComponent<mark_dodaiNum> ();
 					mark_dodaiNum_4.markhaichiNum = mark_Count;
 
@@ -590,8 +590,6 @@ public class camera_kanri : MonoBehaviour {
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				RaycastHit hit = new RaycastHit ();
 			
-				Vector3 tapPoint = Input.mousePosition;
-			
 				//Rayの当たったオブジェクトの情報をhitに代入
 				if (Physics.Raycast (ray, out hit, distance)) {
 
@@ -691,7 +689,7 @@ public class camera_kanri : MonoBehaviour {
 								Global.nowitemNum = 0;
 
 
-								GameObject dia_keySpawn = (GameObject)(GameObject)Instantiate (Resources.Load ("prefab/dia_Key"), transform.position, Quaternion.identity);
+								GameObject dia_keySpawn = (GameObject)Instantiate (Resources.Load ("prefab/dia_Key"), transform.position, Quaternion.identity);
 
 								dia_keySpawn.transform.localPosition = new Vector3 (2.676f, -2.23f, 1.713f);
 
@@ -1618,7 +1616,7 @@ public class camera_kanri : MonoBehaviour {
 
 									
 										//プリズンの発動
-										GameObject prison = (GameObject) Instantiate (Resources.Load ("prefab/prison_bgm"),transform.position,Quaternion.identity);
+										Instantiate (Resources.Load ("prefab/prison_bgm"),transform.position,Quaternion.identity);
 								
 										//アイテム管理UIにもそれを生成する
 										for (int i = 1; i < Global.globalButtonItemNum.Length; i++) {
@@ -2253,7 +2251,7 @@ public class camera_kanri : MonoBehaviour {
 
 							
 							
-									GameObject door_nockSE = (GameObject) Instantiate (Resources.Load ("prefab/door_nockSE_Obj"),transform.position,Quaternion.identity);
+									Instantiate (Resources.Load ("prefab/door_nockSE_Obj"),transform.position,Quaternion.identity);
 
 								}
 

@@ -69,7 +69,7 @@ public class red_green_blue_switchButton : MonoBehaviour {
 					}
 								
 					GameObject getObject = (GameObject)Instantiate (Resources.Load ("prefab/sun_mark"), transform.position, Quaternion.identity);
-					getObject.transform.localPosition = new Vector3 (4.48f, -1.11f, -0.715f);;
+					getObject.transform.localPosition = new Vector3 (4.48f, -1.11f, -0.715f);
 					getObject.transform.rotation = Quaternion.Euler (0, 90, 0);
 					getObject.transform.localScale = new Vector3 (1, 1, 1);
 				}

@@ -94,7 +94,7 @@ public class tweetScene : MonoBehaviour {
 	}
 	//ソーシャルコネクター ここまで
 	public void hyoukabutton(){
-		if (buttonPressTrue == false && buttonPressTrue == false) {
+		if (buttonPressTrue == false) {
 			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.dravilor.prison");
 		}
 	}
