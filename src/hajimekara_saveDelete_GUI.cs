@@ -21,19 +21,19 @@ public class hajimekara_saveDelete_GUI : MonoBehaviour {
 
         if (Global.language == 0)
         {
-            hajimekaraText.text = ("セーブデータが消去されます。" + "\n" + "よろしいですか？").ToString();
-            yesText.text = ("はい").ToString();
-            noText.text = ("いいえ").ToString();
+            hajimekaraText.text = "セーブデータが消去されます。" + "\n" + "よろしいですか？";
+            yesText.text = "はい";
+            noText.text = "いいえ";
         }else if(Global.language == 1)
         {
-            hajimekaraText.text = ("Save data will be deleted." + "\n" + "Is it OK?").ToString();
-            yesText.text = ("OK").ToString();
-            noText.text = ("Cancel").ToString();
+            hajimekaraText.text = "Save data will be deleted." + "\n" + "Is it OK?";
+            yesText.text = "OK";
+            noText.text = "Cancel";
         }else if(Global.language == 2)
         {
-            hajimekaraText.text = ("保存的数据将被删除。" + "\n" + "你确定你想要什么？").ToString();
-            yesText.text = ("OK").ToString();
-            noText.text = ("Cancel").ToString();
+            hajimekaraText.text = "保存的数据将被删除。" + "\n" + "你确定你想要什么？";
+            yesText.text = "OK";
+            noText.text = "Cancel";
         }
         
     }

@@ -52,13 +52,13 @@ public class hintGUI : MonoBehaviour
         switch (Global.language)
         {
             case 0:
-                hintmoji.text = "ヒント".ToString();
+                hintmoji.text = "ヒント";
                 break;
             case 1:
-                hintmoji.text = "Tips".ToString();
+                hintmoji.text = "Tips";
                 break;
             case 2:
-                hintmoji.text = "提示".ToString();
+                hintmoji.text = "提示";
                 break;
         }
 
@@ -73,13 +73,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "特定のアイテムを合成しましょう。".ToString();
+                        hinttext.text = "特定のアイテムを合成しましょう。";
                         break;
                     case 1:
-                        hinttext.text = "Combine specific items.".ToString();
+                        hinttext.text = "Combine specific items.";
                         break;
                     case 2:
-                        hinttext.text = "合成特定的条款。".ToString();
+                        hinttext.text = "合成特定的条款。";
                         break;
                 }
                 break;
@@ -87,13 +87,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "この牢屋内のどこかに扉を開く鍵が隠れています。".ToString();
+                        hinttext.text = "この牢屋内のどこかに扉を開く鍵が隠れています。";
                         break;
                     case 1:
-                        hinttext.text = "The key to open the door somewhere in this prison is hidden.".ToString();
+                        hinttext.text = "The key to open the door somewhere in this prison is hidden.";
                         break;
                     case 2:
-                        hinttext.text = "打开门的钥匙隐藏是在这个牢狱内的哪里。".ToString();
+                        hinttext.text = "打开门的钥匙隐藏是在这个牢狱内的哪里。";
                         break;
                 }
                 break;
@@ -101,13 +101,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "赤緑青のボタンがある場所の周辺をよく確認しましょう。".ToString();
+                        hinttext.text = "赤緑青のボタンがある場所の周辺をよく確認しましょう。";
                         break;
                     case 1:
-                        hinttext.text = "Check the area around the red, green and blue buttons.".ToString();
+                        hinttext.text = "Check the area around the red, green and blue buttons.";
                         break;
                     case 2:
-                        hinttext.text = "确认有红铜绿的按钮的地方附近。".ToString();
+                        hinttext.text = "确认有红铜绿的按钮的地方附近。";
                         break;
                 }
                 break;
@@ -115,13 +115,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "赤緑青のボタンを解決するヒントは緑の丸が書かれている牢屋内にあります。".ToString();
+                        hinttext.text = "赤緑青のボタンを解決するヒントは緑の丸が書かれている牢屋内にあります。";
                         break;
                     case 1:
-                        hinttext.text = "Hints for solving red, green and blue buttons are in the prison where the green circle is written.".ToString();
+                        hinttext.text = "Hints for solving red, green and blue buttons are in the prison where the green circle is written.";
                         break;
                     case 2:
-                        hinttext.text = "对绿的丸被写的牢狱内有解决红铜绿的按钮的暗示。".ToString();
+                        hinttext.text = "对绿的丸被写的牢狱内有解决红铜绿的按钮的暗示。";
                         break;
                 }
                 break;
@@ -129,13 +129,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "４つの石を集めます。１つの石を取るには丸色=数字と関係しています。".ToString();
+                        hinttext.text = "４つの石を集めます。１つの石を取るには丸色=数字と関係しています。";
                         break;
                     case 1:
-                        hinttext.text = "I will collect 4 stones. To take one stone is related to round color = number.".ToString();
+                        hinttext.text = "I will collect 4 stones. To take one stone is related to round color = number.";
                         break;
                     case 2:
-                        hinttext.text = "聚集4个石头。要取1个石头与丸颜色=数字有关系着。".ToString();
+                        hinttext.text = "聚集4个石头。要取1个石头与丸颜色=数字有关系着。";
                         break;
                 }
                 break;
@@ -145,13 +145,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "石の形を確認して机に書かれたヒントを確認しましょう。 ".ToString();
+                        hinttext.text = "石の形を確認して机に書かれたヒントを確認しましょう。 ";
                         break;
                     case 1:
-                        hinttext.text = "Confirm the shape of the stone and check the hints written on the desk.".ToString();
+                        hinttext.text = "Confirm the shape of the stone and check the hints written on the desk.";
                         break;
                     case 2:
-                        hinttext.text = "确认石头的形式确认在桌子上被写的暗示。 ".ToString();
+                        hinttext.text = "确认石头的形式确认在桌子上被写的暗示。 ";
                         break;
                 }
                 break;
@@ -159,13 +159,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "電源を入れましょう。ヒントは水道側にあります。".ToString();
+                        hinttext.text = "電源を入れましょう。ヒントは水道側にあります。";
                         break;
                     case 1:
-                        hinttext.text = "Turn on the power. Hints are on the water side.".ToString();
+                        hinttext.text = "Turn on the power. Hints are on the water side.";
                         break;
                     case 2:
-                        hinttext.text = "打开电源吧。对自来水方面有暗示。".ToString();
+                        hinttext.text = "打开电源吧。对自来水方面有暗示。";
                         break;
                 }
                 break;
@@ -173,13 +173,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "X と ♢ はボタンです。".ToString();
+                        hinttext.text = "X と ♢ はボタンです。";
                         break;
                     case 1:
-                        hinttext.text = "X and ♢ are buttons.".ToString();
+                        hinttext.text = "X and ♢ are buttons.";
                         break;
                     case 2:
-                        hinttext.text = "X = ♢ = 按鈕".ToString();
+                        hinttext.text = "X = ♢ = 按鈕";
                         break;
                 }
                 break;
@@ -187,13 +187,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "牢屋の中からドア周辺をよく確認しましょう。".ToString();
+                        hinttext.text = "牢屋の中からドア周辺をよく確認しましょう。";
                         break;
                     case 1:
-                        hinttext.text = "check the door area from the inside of the prison.".ToString();
+                        hinttext.text = "check the door area from the inside of the prison.";
                         break;
                     case 2:
-                        hinttext.text = "從牢獄中確認門附近。".ToString();
+                        hinttext.text = "從牢獄中確認門附近。";
                         break;
                 }
                 break;
@@ -201,13 +201,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "電気をつけて電気を調べましょう。".ToString();
+                        hinttext.text = "電気をつけて電気を調べましょう。";
                         break;
                     case 1:
-                        hinttext.text = "turn on the light and check the electricity.".ToString();
+                        hinttext.text = "turn on the light and check the electricity.";
                         break;
                     case 2:
-                        hinttext.text = "弄上電調查電。".ToString();
+                        hinttext.text = "弄上電調查電。";
                         break;
                 }
                 break;
@@ -215,13 +215,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "ベット側の周辺を確認しましょう。".ToString();
+                        hinttext.text = "ベット側の周辺を確認しましょう。";
                         break;
                     case 1:
-                        hinttext.text = "check the area around the bed.".ToString();
+                        hinttext.text = "check the area around the bed.";
                         break;
                     case 2:
-                        hinttext.text = "確認床附近。".ToString();
+                        hinttext.text = "確認床附近。";
                         break;
                 }
                 break;
@@ -229,13 +229,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "各場所にある数字がヒントです。".ToString();
+                        hinttext.text = "各場所にある数字がヒントです。";
                         break;
                     case 1:
-                        hinttext.text = "The numbers in each place are hints.".ToString();
+                        hinttext.text = "The numbers in each place are hints.";
                         break;
                     case 2:
-                        hinttext.text = "各地方有的數位是暗示。".ToString();
+                        hinttext.text = "各地方有的數位是暗示。";
                         break;
                 }
                 break;
@@ -243,13 +243,13 @@ public class hintGUI : MonoBehaviour
                 switch (Global.language)
                 {
                     case 0:
-                        hinttext.text = "牢屋の上を確認しましょう。".ToString();
+                        hinttext.text = "牢屋の上を確認しましょう。";
                         break;
                     case 1:
-                        hinttext.text = "check the upper side of the prison.".ToString();
+                        hinttext.text = "check the upper side of the prison.";
                         break;
                     case 2:
-                        hinttext.text = "確認牢獄上面。".ToString();
+                        hinttext.text = "確認牢獄上面。";
                         break;
                 }
                 break;

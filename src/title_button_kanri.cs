@@ -61,40 +61,40 @@ public class title_button_kanri : MonoBehaviour {
 	void Update () {
 		
 		if (Global.language == 0) {
-			starttext.text = "初めから".ToString ();
+			starttext.text = "初めから";
 		} else if (Global.language == 1) {
-			starttext.text = "Start".ToString ();
+			starttext.text = "Start";
 		} else if (Global.language == 2) {
-			starttext.text = "从一开始".ToString ();
+			starttext.text = "从一开始";
 		}
 		if (Global.language == 0) {
-			loadtext.text = "続きから".ToString ();
+			loadtext.text = "続きから";
 		} else if (Global.language == 1) {
-			loadtext.text = "Load".ToString ();
+			loadtext.text = "Load";
 		} else if (Global.language == 2) {
-			loadtext.text = "从继续".ToString ();
+			loadtext.text = "从继续";
 		}
 		if (Global.language == 0) {
-			languagetext.text = "Language(日本)".ToString ();
+			languagetext.text = "Language(日本)";
 			
 		} else if (Global.language == 1) {
-			languagetext.text = "Language(English)".ToString ();
+			languagetext.text = "Language(English)";
 		} else if (Global.language == 2) {
-			languagetext.text = "Language(中国)".ToString ();
+			languagetext.text = "Language(中国)";
 		}
 		if (Global.language == 0) {
-			tweettext.text = "ツイート".ToString ();
+			tweettext.text = "ツイート";
 		} else if (Global.language == 1) {
-			tweettext.text = "Tweet".ToString ();
+			tweettext.text = "Tweet";
 		} else if (Global.language == 2) {
-			tweettext.text = "Tweet".ToString ();
+			tweettext.text = "Tweet";
 		}
 		if (Global.language == 0) {
-			hyoukatext.text = "評 価".ToString ();
+			hyoukatext.text = "評 価";
 		} else if (Global.language == 1) {
-			hyoukatext.text = "Evaluate".ToString ();
+			hyoukatext.text = "Evaluate";
 		} else if (Global.language == 2) {
-			hyoukatext.text = "评 价".ToString ();
+			hyoukatext.text = "评 价";
 		}
 	}//Update()
 

@@ -26,22 +26,22 @@ public class tweetScene : MonoBehaviour {
 		modoruText = GameObject.Find ("modoruText").GetComponent<Text> ();
 		switch (Global.language) {
 		case 0:
-			comentText.text="プレイして頂きありがとうございました。\n良ければツイートか評価\rをお願いします。".ToString ();
-			tweetText.text="ツイート".ToString ();
-			hyoukaText.text="評 価".ToString ();
-			modoruText.text="結構です".ToString ();
+			comentText.text="プレイして頂きありがとうございました。\n良ければツイートか評価\rをお願いします。";
+			tweetText.text="ツイート";
+			hyoukaText.text="評 価";
+			modoruText.text="結構です";
 			break;
 		case 1:
-			comentText.text="Thank you for playing.\nTweet or app evaluation please.".ToString ();
-			tweetText.text="Tweet".ToString ();
-			hyoukaText.text="Evaluate".ToString ();
-			modoruText.text="No thank you".ToString ();
+			comentText.text="Thank you for playing.\nTweet or app evaluation please.";
+			tweetText.text="Tweet";
+			hyoukaText.text="Evaluate";
+			modoruText.text="No thank you";
 			break;
 		case 2:
-			comentText.text="玩儿谢谢。\ntweet吗应用软件的评价拜托。".ToString ();
-			tweetText.text="Tweet".ToString ();
-			hyoukaText.text="评 价".ToString ();
-			modoruText.text="No".ToString ();
+			comentText.text="玩儿谢谢。\ntweet吗应用软件的评价拜托。";
+			tweetText.text="Tweet";
+			hyoukaText.text="评 价";
+			modoruText.text="No";
 			break;
 		}
 	}//Awake ()
@@ -61,13 +61,13 @@ public class tweetScene : MonoBehaviour {
 				errorText = GameObject.Find ("error_ending_Text(Clone)").GetComponent<Text> ();
 				switch (Global.language) {
 				case 0:
-					errorText.text="不明なエラーが発生しました。".ToString ();
+					errorText.text="不明なエラーが発生しました。";
 					break;
 				case 1:
-					errorText.text="unknown error occurred.".ToString ();
+					errorText.text="unknown error occurred.";
 					break;
 				case 2:
-					errorText.text="不明的错误发生了。".ToString ();
+					errorText.text="不明的错误发生了。";
 					break;
 				}
 			}
