@@ -543,7 +543,7 @@ public class camera_kanri : MonoBehaviour {
 				}
 					
 				if (Global.dengenHako_switch_atari == false && Global.kakudaiTrue == false) {
-					for (int i = 0; i < 8; i++) {
+					for (int i = 0; i < Global.dengenHako_switch.Length; i++) {
 						Global.dengenHako_switch [i] = false;
 					}
 				}
@@ -554,7 +554,7 @@ public class camera_kanri : MonoBehaviour {
 			//red_green_blue_switchButton_count元のシーンにもどったときリセット
 			if (Global.red_green_blue_switchButton_atari == false) {
 				Global.red_green_blue_switchButton_count = 1;
-				for (int i = 0; i < 5; i++) {
+				for (int i = 0; i < Global.red_green_blue_switchButton.Length; i++) {
 					Global.red_green_blue_switchButton [i] = 0;
 					Debug.Log ("初期化 [" + i + "]" + Global.red_green_blue_switchButton [i]);
 
@@ -563,7 +563,7 @@ public class camera_kanri : MonoBehaviour {
 
 			if (Global.hose_dialBox_atari == false) {
 				//Dialkeypss関連 hose_dialBoxNum
-				for (int i = 0; i < 6; i++) {
+				for (int i = 0; i < Global.hose_dialBoxNum.Length; i++) {
 					Global.hose_dialBoxNum [i] = 1;
 					Debug.Log ("初期化 [" + i + "]" + Global.hose_dialBoxNum [i]);
 

@@ -39,7 +39,7 @@ public class red_green_blue_switchButton : MonoBehaviour {
 					Debug.Log (Global.red_green_blue_switchButton [i]+" " +Global.red_green_blue_switchButton_atariValue [i]);
 					if (Global.red_green_blue_switchButton [i] != Global.red_green_blue_switchButton_atariValue [i]) {
 						Global.red_green_blue_switchButton_count = 1;
-						for (int j = 0; j < 5; j++) {
+						for (int j = 0; j < Global.red_green_blue_switchButton.Length; j++) {
 							Global.red_green_blue_switchButton [j] = 0;
 						}
 					}
