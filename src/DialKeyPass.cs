@@ -22,9 +22,9 @@ public class DialKeyPass : MonoBehaviour
 		dialkeyRotate = GameObject.Find ("dialKey_rotateSE").GetComponent<AudioSource>();
 
 		if(Global.hose_dialKeyTrue){
-			GameObject daiKey = (GameObject)Instantiate (Resources.Load ("prefab/dia_Key"), transform.position, Quaternion.identity);
-			daiKey.transform.localPosition =new Vector3(2.676f,-2.23f,1.713f);
-			daiKey.transform.rotation =Quaternion.Euler(0,180,-90);
+			GameObject diaKey = (GameObject)Instantiate (Resources.Load ("prefab/dia_Key"), transform.position, Quaternion.identity);
+			diaKey.transform.localPosition =new Vector3(2.676f,-2.23f,1.713f);
+			diaKey.transform.rotation =Quaternion.Euler(0,180,-90);
 
 
 			GameObject key_ana= GameObject.Find ("key_ana").gameObject;

@@ -200,8 +200,8 @@ public class camera_kanri : MonoBehaviour {
 			//はした次の部屋へ（動かしきった）
 			if (Global.number54True == true) {
 				Global.hasigo_number_nokoriValue = 0;
-				GameObject hasigo_floor2Clone = GameObject.Find("hasigo").gameObject;
-				hasigo_floor2Clone.transform.localPosition = new Vector3  (0,-5.45f,0) ;
+				GameObject hasigo = GameObject.Find("hasigo").gameObject;
+				hasigo.transform.localPosition = new Vector3  (0,-5.45f,0) ;
 			}
 
 
@@ -389,8 +389,8 @@ public class camera_kanri : MonoBehaviour {
 			//正解後のnankinjyou_key配置処理
 			if (Global.mark_atari == true) {
 
-				GameObject moyou_dai_futaClone = GameObject.Find("moyou_dai_futa").gameObject;
-				moyou_dai_futaClone.transform.localPosition = new Vector3 (-0.063f,0.004f,0.013f) ;
+				GameObject moyou_dai_futa = GameObject.Find("moyou_dai_futa").gameObject;
+				moyou_dai_futa.transform.localPosition = new Vector3 (-0.063f,0.004f,0.013f) ;
 
 				if (Global.nankinjyou_key_get == false) {
 
