@@ -40,7 +40,7 @@ public static class Scenes
         Prefabs();
     }
 
-    static GameObject O(string name, GameObject parent = null)
+    static GameObject Create(string name, GameObject parent = null)
     {
         var o = new GameObject(name);
         if (parent) o.transform.SetParent(parent.transform);
@@ -56,30 +56,30 @@ public static class Scenes
 
     static GameObject Label(string name, GameObject parent = null)
     {
-        GameObject o = O(name, parent);
+        GameObject o = Create(name, parent);
         o.Add<Text>();
         return o;
     }
 
     static GameObject Press(string name, GameObject parent, UnityAction onClick)
     {
-        GameObject o = O(name, parent);
+        GameObject o = Create(name, parent);
         o.Add<Button>().onClick.AddListener(onClick);
         return o;
     }
 
     static GameObject Solid(string name)
     {
-        GameObject o = O(name);
+        GameObject o = Create(name);
         o.Add<Collider>();
         return o;
     }
 
-    static void Banner() => O("nend_banner_Top").Add<NendAdBanner>();
+    static void Banner() => Create("nend_banner_Top").Add<NendAdBanner>();
 
     static void Title()
     {
-        GameObject canvas = O("Canvas");
+        GameObject canvas = Create("Canvas");
         canvas.Add<AudioSource>();
         var kanri = canvas.Add<title_button_kanri>();
         canvas.Add<Global>();
@@ -97,22 +97,22 @@ public static class Scenes
 
     static void Opening()
     {
-        O("Canvas").Add<opText>();
+        Create("Canvas").Add<opText>();
         Banner();
         Label("opTextobj");
     }
 
     static void Scene1()
     {
-        GameObject camera = O("Main Camera");
+        GameObject camera = Create("Main Camera");
         camera.Add<Camera>();
         var kanri = camera.Add<camera_kanri>();
         camera.Add<ScreenShot>();
-        GameObject canvas = O("Canvas");
+        GameObject canvas = Create("Canvas");
         canvas.Add<AudioSource>();
         Banner();
         foreach (string se in "room1_openSE doorSwitchSE denki_breakSE dengenSwitchSE red_green_blue_SE dialKey_rotateSE dodai_isi_Set_SE hasigo_oritaSE".Split(' '))
-            O(se).Add<AudioSource>();
+            Create(se).Add<AudioSource>();
 
         Press("rightButton", canvas, kanri.rightButton);
         Press("leftButton", canvas, kanri.leftButton);
@@ -120,29 +120,29 @@ public static class Scenes
         Sprite[] icons = items.Select(n => n == null ? null : new Sprite(n)).ToArray();
         foreach (int i in Enumerable.Range(1, 7))
         {
-            GameObject slot = O("item" + i, canvas);
+            GameObject slot = Create("item" + i, canvas);
             slot.Add<Image>();
             slot.Add<Button>().onClick.AddListener(slot.Add<item_Button>(b => b.itemNum = i).itemButton);
-            GameObject icon = O("item" + i + "_icon", slot);
+            GameObject icon = Create("item" + i + "_icon", slot);
             icon.Add<Image>();
             icon.Add<button_ItemImage>(b => { b.itemButtonNum = i; b.sprite1 = icons; });
         }
-        GameObject hint = O("hintButton", canvas);
+        GameObject hint = Create("hintButton", canvas);
         hint.Add<Button>().onClick.AddListener(hint.Add<item_Button>(b => b.itemNum = 0).hintButton);
 
         foreach (string name in tappable.Split(' ')) Solid(name);
         foreach (string name in "door_Spotlight,door_Point light,window_Spotlight,window_Point light,hasigo_floor2_Spotlight,hasigo_floor2_Point light,red_green_blue_hako,dialbox_top,hasigo,nankinjyou_top,nankinjyou_key,moyou_dai_futa".Split(','))
-            O(name);
-        O("switch_set").Add<top_out_switch_set>();
-        O("door_room1").Add<room1_doorOpen>();
-        O("door_room4").Add<room4_doorOpen>();
-        GameObject screen = O("hasigoButton_screen");
+            Create(name);
+        Create("switch_set").Add<top_out_switch_set>();
+        Create("door_room1").Add<room1_doorOpen>();
+        Create("door_room4").Add<room4_doorOpen>();
+        GameObject screen = Create("hasigoButton_screen");
         screen.Add<Renderer>();
         screen.Add<hasigoButton_screen>(s => s.green = new Material { name = "green" });
-        GameObject clue = O("red_blue_green_red_mondai");
+        GameObject clue = Create("red_blue_green_red_mondai");
         clue.Add<Renderer>();
         clue.Add<red_blue_green_red_mondai>(m => m.fadetime = 3);
-        GameObject panel = O("item_panel");
+        GameObject panel = Create("item_panel");
         panel.Add<RectTransform>();
         panel.Add<rectTransform>(r => r.y = -250);
 
@@ -156,7 +156,7 @@ public static class Scenes
             Solid("dial" + i).Add<DialKeyPass>(d => d.dialPos = i);
         foreach (int i in Enumerable.Range(0, 4))
         {
-            GameObject slot = O("mark_col" + i);
+            GameObject slot = Create("mark_col" + i);
             slot.transform.position = new Vector3(-0.616f, -1.23f, slotZ[i]);
             slot.Add<Collider>(c => { c.isTrigger = true; c.radius = 0.03f; });
             slot.Add<mark_col>(m => m.markTriggerNum = i);
@@ -167,19 +167,19 @@ public static class Scenes
     static void Ending()
     {
         Label("endTextobj");
-        GameObject camera = O("Main Camera");
+        GameObject camera = Create("Main Camera");
         camera.Add<AudioSource>();
         camera.Add<endText>();
-        O("Canvas");
+        Create("Canvas");
     }
 
     static void TweetScene()
     {
-        GameObject canvas = O("Canvas");
+        GameObject canvas = Create("Canvas");
         var scene = canvas.Add<tweetScene>();
         Banner();
         Label("comentText", canvas);
-        GameObject back = O("Tweet_ending_backGUI", canvas);
+        GameObject back = Create("Tweet_ending_backGUI", canvas);
         Label("tweetText", Press("tweetButton", back, scene.tweetButton));
         Label("hyoukaText", Press("hyoukaButton", back, scene.hyoukabutton));
         Label("modoruText", Press("noButton", back, scene.titlebutton));
@@ -189,7 +189,7 @@ public static class Scenes
 
     static void Prefab(string name, Action<GameObject> fill) => Prefab(name, () =>
     {
-        GameObject o = O(name);
+        GameObject o = Create(name);
         fill(o);
         return o;
     });
@@ -228,7 +228,7 @@ public static class Scenes
             Label("nokorikaisuu_number", o);
             foreach (int n in new[] { 1, 4, 10, 20 })
             {
-                GameObject b = O("hasigo_button" + n, o);
+                GameObject b = Create("hasigo_button" + n, o);
                 b.Add<Button>().onClick.AddListener(b.Add<hasigo_button>(h => h.numberPlus = n).numberplus);
             }
         });
